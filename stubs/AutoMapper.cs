@@ -16,14 +16,14 @@ public class VcpAutoMapperOptions
     public void AddMaps<TModule>(bool validate = false) => Maps.Add((typeof(TModule).Assembly, validate));
 }
 
-public static class VcpAutoMapperServiceCollectionExtensions
+public static class VcpAutoMapperExtensions
 {
     public static void AddAutoMapperObjectMapper<TContext>(this IServiceCollection services) =>
         services.AddKeyedSingleton(typeof(TContext), (sp, _) =>
         {
             var maps = sp.GetRequiredService<IOptions<VcpAutoMapperOptions>>().Value.Maps;
-            var configuration = new MapperConfiguration(c => c.AddMaps(maps.Select(m => m.Assembly)));
-            if (maps.Any(m => m.Validate)) configuration.AssertConfigurationIsValid();
-            return configuration.CreateMapper();
+            var config = new MapperConfiguration(c => c.AddMaps(maps.Select(m => m.Assembly)));
+            if (maps.Any(m => m.Validate)) config.AssertConfigurationIsValid();
+            return config.CreateMapper();
         });
 }

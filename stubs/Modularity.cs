@@ -28,21 +28,17 @@ public static class VcpServiceCollectionExtensions
 {
     public static void AddApplication<TModule>(this IServiceCollection services) where TModule : VcpModule
     {
-        var seen = new HashSet<Type>();
         var modules = new List<VcpModule>();
         void Load(Type type)
         {
-            if (!seen.Add(type)) return;
+            if (modules.Any(m => m.GetType() == type)) return;
             foreach (var dependency in type.GetCustomAttributes<DependsOnAttribute>().SelectMany(a => a.Types)) Load(dependency);
             modules.Add((VcpModule)Activator.CreateInstance(type));
+            modules[^1].Services = services;
         }
         Load(typeof(TModule));
         var context = new ServiceConfigurationContext(services);
-        foreach (var m in modules)
-        {
-            m.Services = services;
-            m.PreConfigureServices(context);
-        }
+        modules.ForEach(m => m.PreConfigureServices(context));
         modules.ForEach(m => m.ConfigureServices(context));
     }
 

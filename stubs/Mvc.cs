@@ -1,8 +1,9 @@
-// Stands in for Verto.Vcp's MVC modules, which no package registry serves.
+// Stands in for Verto.Vcp's MVC modules and virtual file system, which no package registry serves.
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.FileProviders;
 using Verto.Vcp.AspNetCore.Mvc.Localization;
 using Verto.Vcp.Modularity;
 
@@ -42,5 +43,18 @@ namespace Verto.Vcp.AspNetCore.Mvc.UI.RazorPages
     {
         public Type LocalizationResourceType { get; set; }
         public Type ObjectMapperContext { get; set; }
+    }
+}
+
+namespace Verto.Vcp.VirtualFileSystem
+{
+    public class VcpVirtualFileSystemOptions
+    {
+        public FileSetList FileSets { get; } = [];
+    }
+
+    public class FileSetList : List<IFileProvider>
+    {
+        public void AddEmbedded<T>() => Add(new EmbeddedFileProvider(typeof(T).Assembly));
     }
 }
